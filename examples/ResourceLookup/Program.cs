@@ -4,13 +4,15 @@ namespace ELDENIA.Arena.UI.Examples.ResourceLookup {
     
     
     /// <summary>
-    ///   Prints "KEY = value" for each key given, looked up in the public string table.
+    ///   Prints "KEY = value" for each key given, looked up in the public string table,
+    ///   or "KEY: no such string" for a key the table doesn't hold.
     /// </summary>
     internal static class Program {
         
         private static void Main(string[] args) {
             foreach (string key in args) {
-                Console.WriteLine(key + " = " + Resources.ResourceManager.GetString(key, Resources.Culture));
+                string value = Resources.ResourceManager.GetString(key, Resources.Culture);
+                Console.WriteLine(value != null ? key + " = " + value : key + ": no such string");
             }
         }
     }
